@@ -1,0 +1,7 @@
+// Stand-in for the Play Games client used in the editor.
+namespace GooglePlayGames.BasicApi
+{
+	public class DummyClient : IPlayGamesClient
+	{
+	}
+}
