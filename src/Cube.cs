@@ -152,7 +152,7 @@ public class Cube : MonoBehaviour
 						Camera.main.WorldToViewportPoint(
 							transform.position + (UnityEngine.Vector3.up)),							
 							new Quaternion(0,0,0,0));
-					text.SetText(GameControl.lstCubes.Count);
+					go.GetComponent<TextMessage>().SetText(GameControl.lstCubes.Count);
 				}
 				
 				TextController.InstantiateText(bonus);

@@ -170,9 +170,10 @@ public class TheEnd : MonoBehaviour
             }
 
 
-            SetVisibilityButtons(false);
-            // Must run after SetLevel, because hasStar is only loaded there.
+            // Must run after SetLevel, because hasStar is only loaded there, and before the buttons,
+            // which save the coins.
             SetCompletedStars(stars);
+            SetVisibilityButtons(false);
         }
         else
         {
