@@ -23,7 +23,7 @@ static class Play
 	}
 
 	/// <summary>
-	/// A first run: nothing saved, English, sound on, no Facebook user, no items queued.
+	/// A first run: nothing saved, English, sound on, no Facebook user, no items queued, no slide.
 	/// </summary>
 	public static void Reset(int level = 1)
 	{
@@ -35,6 +35,7 @@ static class Play
 		LevelControl.level = level;
 		Respawn.itemCubeBomb = Respawn.itemCubeStar = Respawn.itemCubeCancelClock = Respawn.itemCubeDestructorPoint = 0;
 		FB.Logout();
+		GameStatus.slideActive = false;
 	}
 
 	public static T Find<T>(string name) where T : Component

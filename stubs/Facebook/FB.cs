@@ -1,5 +1,6 @@
 // Stand-in for the Facebook SDK for Unity: one local user who signs in at once, feeds that succeed,
-// and scores kept in memory, so that Share and FacebookScore run without the network.
+// and scores kept in memory, so that Share and FacebookScore run without the network. As with the
+// SDK, each callback comes later: at the next frame.
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json;
@@ -48,13 +49,13 @@ public class FB
 
 	public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity, string authResponse)
 	{
-		onInitComplete();
+		PlayerLoop.later.Add(() => onInitComplete());
 	}
 
 	public static void Login(string scope, FacebookDelegate callback)
 	{
 		IsLoggedIn = true;
-		callback(new FBResult("{\"user_id\":\"" + localId + "\"}"));
+		Answer(callback, new FBResult("{\"user_id\":\"" + localId + "\"}"));
 	}
 
 	public static void Logout()
@@ -67,7 +68,7 @@ public class FB
 		Dictionary<string, string[]> properties, FacebookDelegate callback)
 	{
 		Debug.Log("FB feed: " + linkName + " / " + linkCaption + " / " + linkDescription);
-		callback(new FBResult("{\"id\":\"" + localId + "_1\"}"));
+		Answer(callback, new FBResult("{\"id\":\"" + localId + "_1\"}"));
 	}
 
 	/// <summary>
@@ -79,17 +80,22 @@ public class FB
 		if (method == Facebook.HttpMethod.POST && path == "me/scores" && IsLoggedIn)
 		{
 			scores[localId] = int.Parse(formData["score"]);
-			callback(new FBResult("true"));
+			Answer(callback, new FBResult("true"));
 		}
 		else if (method == Facebook.HttpMethod.GET && path == "app/scores")
 		{
 			var data = scores.Select(s => new { score = s.Value, user = new { id = s.Key, name = localName } });
-			callback(new FBResult(JsonSerializer.Serialize(new { data })));
+			Answer(callback, new FBResult(JsonSerializer.Serialize(new { data })));
 		}
 		else
 		{
-			callback(new FBResult("", "Not supported here: " + method + " " + query));
+			Answer(callback, new FBResult("", "Not supported here: " + method + " " + query));
 		}
+	}
+
+	static void Answer(FacebookDelegate callback, FBResult result)
+	{
+		PlayerLoop.later.Add(() => callback(result));
 	}
 }
 
