@@ -44,7 +44,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Transform transform;
-		public Collider collider;
 	}
 
 	public static class Physics
@@ -66,7 +65,6 @@ namespace UnityEngine
 			foreach (Collider c in PlayerLoop.Live<Collider>())
 				if (!c.isTrigger && c.Min(0) <= ray.origin.x && ray.origin.x <= c.Max(0) && c.Min(1) <= ray.origin.y && ray.origin.y <= c.Max(1))
 				{
-					hit.collider = c;
 					hit.transform = c.transform;
 					return true;
 				}
