@@ -49,7 +49,6 @@ public class FacebookScore : MonoBehaviour
 		if(FB.IsLoggedIn)
 		{
 			SubmitRecord();
-			CallAllFriendAndOwnScore();
 		}else{			
 			StartFBConnection();
 		}
@@ -94,13 +93,14 @@ public class FacebookScore : MonoBehaviour
 	public void ScoreCallbackMe(FBResult result)
 	{
 		Debug.Log("Result: " + result.Error);
+		CallAllFriendAndOwnScore();
 	}
 	
 	
 	void CallAllFriendAndOwnScore(){
-		// ScoresCallback fills one label pair per entry, so the response should hold no more
-		// entries than there are labels.
-		FB.API("app/scores?fields=score,user.limit("+_listScoreLabel.Count+")", 
+		// ScoresCallback fills one label pair per entry, so the request asks for no more entries
+		// than there are labels.
+		FB.API("app/scores?fields=score,user&limit="+_listScoreLabel.Count, 
 			Facebook.HttpMethod.GET, 
 			ScoresCallback);
 	}

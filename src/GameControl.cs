@@ -36,7 +36,7 @@ public class GameControl : MonoBehaviour
 				cubeClockActive -= Time.deltaTime;				
 				if(cubeClockActive <= 0 ){
 					// Straightens the camera on the frame the clock time runs out.
-					transform.localRotation = new Quaternion(0,0,0,0);
+					transform.localRotation = Quaternion.identity;
 				}
 			}
 			

@@ -150,8 +150,8 @@ public class TheEnd : MonoBehaviour
             }
             else
             {
-                middleStarRemainder.gameObject.SetActive(true);
-                middleStarRemainder.text = Math.Ceiling(GameStatus.maxClick*0.25f).ToString();
+                rightStarRemainder.gameObject.SetActive(true);
+                rightStarRemainder.text = Math.Ceiling(GameStatus.maxClick * 0.5f).ToString();
             }
             if (clickCount > 0)
             {
@@ -159,8 +159,8 @@ public class TheEnd : MonoBehaviour
             }
             else
             {
-                rightStarRemainder.gameObject.SetActive(true);
-                rightStarRemainder.text = Math.Ceiling(GameStatus.maxClick * 0.5f).ToString();
+                middleStarRemainder.gameObject.SetActive(true);
+                middleStarRemainder.text = "1";
             }
 
             // Guarded so a repeated GameOver call cannot save or compare stars twice.

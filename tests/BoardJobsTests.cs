@@ -111,7 +111,7 @@ public class BoardJobsTests
 		Assert.Equal(49, GameStatus.dictCubes["Click"]);
 		Program.Run("wait 3.8");
 		Assert.Equal(0, Play.Count("CubeClock"));
-		Assert.Equal(0, Camera.main.transform.rotation.z);
+		Assert.Equal(Quaternion.identity, Camera.main.transform.rotation);
 	}
 
 	[Fact]
