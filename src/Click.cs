@@ -43,7 +43,7 @@ public class Click : MonoBehaviour
             // emptier than about a third.
             if (_widget.fillAmount > 0.34f)
             {
-                _widget.fillAmount = (float) click/(float) _maxClick;
+                _widget.fillAmount = click/_maxClick;
             }
 
             // At zero clicks both widgets are hidden and polling ends for good.

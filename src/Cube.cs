@@ -150,7 +150,7 @@ public class Cube : MonoBehaviour
 				if(text != null){
 					GameObject go = (GameObject)Instantiate(text.gameObject,
 						Camera.main.WorldToViewportPoint(
-							transform.position + (UnityEngine.Vector3.up)),							
+							transform.position + Vector3.up),							
 							new Quaternion(0,0,0,0));
 					go.GetComponent<TextMessage>().SetText(GameControl.lstCubes.Count);
 				}

@@ -86,7 +86,7 @@ public class FacebookScore : MonoBehaviour
 		var scores = new Dictionary<string, string>();
 		// The submitted score is the total star count, sent as a string.
 		scores.Add("score",Stars.GetAllStars().ToString());						
-		Debug.Log("UpdateOwnRecordScores: " + scores["score"].ToString());
+		Debug.Log("UpdateOwnRecordScores: " + scores["score"]);
 		FB.API("me/scores", Facebook.HttpMethod.POST, ScoreCallbackMe, scores);						
 	}
 		

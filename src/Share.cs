@@ -84,13 +84,11 @@ public class Share : MonoBehaviour
 			FeedLinkName = "Come play this game challenging!! [Only for Android]";
 		}				
 		error = "6";
-		string link;
-		link =  FeedLink;       
 		// Only the link, name, caption, description and picture are set; the other feed fields
 		// stay empty.
 		FB.Feed(
 			string.Empty, 
-			link,
+			FeedLink,
 			FeedLinkName,
 			FeedLinkCaption,
 			FeedLinkDescription,        

@@ -63,7 +63,7 @@ public class TheEnd : MonoBehaviour
 
             if (hasStar < 2)
             {
-                GameStatus.coins += (int) ((float)LevelControl.level * 1.5f);
+                GameStatus.coins += (int) (LevelControl.level * 1.5f);
             }
         }
         
