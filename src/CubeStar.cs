@@ -5,7 +5,7 @@ public class CubeStar : Cube
 {		
 	private float time;
 	private float changeTime = 0.5f;
-	private string tag;
+	private string currentTag;
 	public string lastTag;
 	
 	public Material star;
@@ -38,10 +38,10 @@ public class CubeStar : Cube
 		if(time >= changeTime){
 			time = 0;
 			do{			
-				tag = lstColorsCube[new System.Random().Next( 0, lstColorsCube.Length )];
-			}while(tag == lastTag && lstColorsCube.Length > 1); 
-			lastTag = tag;
-			transform.renderer.material = SortMaterialByTag(tag);
+				currentTag = lstColorsCube[new System.Random().Next( 0, lstColorsCube.Length )];
+			}while(currentTag == lastTag && lstColorsCube.Length > 1); 
+			lastTag = currentTag;
+			transform.renderer.material = SortMaterialByTag(currentTag);
 		}
 		
 		time += UnityEngine.Time.deltaTime;
@@ -76,7 +76,7 @@ public class CubeStar : Cube
 		
 		// Clears every scene cube of the shown colour plus the star, whether or not they touch,
 		// with no size minimum.
-		DestroySameTag(tag);		
+		DestroySameTag(currentTag);		
 		GameControl.AddCubes(gameObject);
 		DestroyCube(0, true);
 	}	

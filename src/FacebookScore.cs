@@ -113,11 +113,11 @@ public class FacebookScore : MonoBehaviour
 	public static List<object> DeserializeScores(string response)
 	{		
 		var dict = Facebook.MiniJSON.Json.Deserialize(response) as Dictionary<string, object>;
-		object scoresh;
+		object data;
 		List<object> scoresList = new List<object> ();
-		if (dict.TryGetValue ("data", out scoresh))
+		if (dict.TryGetValue ("data", out data))
 		{
-			scoresList = (List<object>)scoresh;
+			scoresList = (List<object>)data;
 		}
 		return scoresList;		
 	}

@@ -79,7 +79,7 @@ public class TheEnd : MonoBehaviour
         }
     }
 
-    Rect SetCompletedStars(GUITexture s)
+    Rect ScaledInset(GUITexture s)
     {
         return new Rect(s.pixelInset.x * 1.3f, s.pixelInset.y * 1.3f, s.pixelInset.width * 1.3f, s.pixelInset.height * 1.3f);
     }
