@@ -96,7 +96,7 @@ public static class Scenes
 	static void Menu()
 	{
 		Make("StepControl").AddComponent<StepControl>();
-		for (int i = 1; i <= 24; i++)
+		for (int i = 1; i <= GameManager.Instance.MaxLevel; i++)
 		{
 			GameObject go = Make("Level" + i);
 			Level level = go.AddComponent<Level>();
@@ -274,7 +274,7 @@ public static class Scenes
 		endObject.AddComponent<AudioSource>();
 		Tween(endObject);
 		TheEnd end = endObject.AddComponent<TheEnd>();
-		end.endLevel = 24;
+		end.endLevel = GameManager.Instance.MaxLevel;
 		end.text = Label("Title", endObject);
 		end.coinsText = Label("Coins", endObject);
 		end.stars = Sprite(Make("Stars", endObject), "Stars");
