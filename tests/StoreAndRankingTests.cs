@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The jobs of the Store and Ranking scenes, and the Play Games client.
+/// The Store and Ranking scenes, and the Play Games client.
 /// </summary>
 public class StoreAndRankingTests
 {

@@ -3,9 +3,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The jobs of the Splash, Main, Loading and Game scenes, played through the player.
+/// The Splash, Main, Loading and Game scenes, played through the player.
 /// </summary>
-public class GameJobsTests
+public class GameTests
 {
 	[Fact]
 	public void SplashWaitsThenOpensMain()

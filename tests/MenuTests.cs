@@ -2,9 +2,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The jobs of the menus: language, sound, exit and links, and resizing.
+/// The menus: language, sound, exit and links, and resizing.
 /// </summary>
-public class MenuJobsTests
+public class MenuTests
 {
 	[Fact]
 	public void LanguageIsChosenKeptAndFollowed()

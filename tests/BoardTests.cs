@@ -3,9 +3,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The jobs played on the board of the Game scene.
+/// Play on the board of the Game scene.
 /// </summary>
-public class BoardJobsTests
+public class BoardTests
 {
 	[Fact]
 	public void TappingAColourGroupClearsItWhenLargeEnough()
